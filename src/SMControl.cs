@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+
+public class SMControl : MonoBehaviour {
+	public SmokeController SmokeController;
+	public Color color = new Color(255,255,255, 168);
+	public Color color2 = new Color(255,255,255, 200);
+	public Color color3 = new Color(255,255,255, 230);
+	public Color color4 = new Color(255,255,255, 255);
+	// Use this for initialization
+	void Start () {
+		// Starting at size 0 means no smoke shows until a flag is set.
+		GetComponent<ParticleSystem>().startSize = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// Every flag is checked and each one overwrites the last. When several are true, the later
+		// one wins, so smupsd always hides the smoke.
+		bool a = true;
+		if( this.SmokeController.sm11 == a){
+			// Only the size is reset; the lifetime and colour from the previous state stay.
+			GetComponent<ParticleSystem>().startSize=0;}
+
+		if( this.SmokeController.sm10 == a){
+			GetComponent<ParticleSystem>().startSize = 3;
+			GetComponent<ParticleSystem>().startLifetime = 1;
+			GetComponent<ParticleSystem>().startColor = color;
+			}
+		if( this.SmokeController.sm9 == a){
+			GetComponent<ParticleSystem>().startSize = 4;
+			GetComponent<ParticleSystem>().startLifetime = 1;
+			GetComponent<ParticleSystem>().startColor = color2;}
+		if( this.SmokeController.sm8 == a){
+			GetComponent<ParticleSystem>().startSize = 5;
+			GetComponent<ParticleSystem>().startLifetime = 1.3f;
+			GetComponent<ParticleSystem>().startColor = color3;}
+		if( this.SmokeController.sm7 == a){
+			// sm7 is the heaviest stage: size 9, lifetime 1.3.
+			GetComponent<ParticleSystem>().startSize = 9;
+			GetComponent<ParticleSystem>().startLifetime = 1.3f;
+			GetComponent<ParticleSystem>().startColor = color4;}
+
+		if( this.SmokeController.smupsd == a){
+			GetComponent<ParticleSystem>().startSize=0;}
+	}
+	void Main(){}
+}

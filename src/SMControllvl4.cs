@@ -1,0 +1,48 @@
+using UnityEngine;
+
+[System.Serializable]
+
+public class SMControllvl4 : MonoBehaviour {
+	public SmokeControllerlvl4 SmokeController;
+	public Color color = new Color(255,255,255, 168);
+	public Color color2 = new Color(255,255,255, 200);
+	public Color color3 = new Color(255,255,255, 230);
+	public Color color4 = new Color(255,255,255, 255);
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// There is no reset in Start, so the inspector's start size shows until a flag is set.
+		bool a = true;
+		if( this.SmokeController.sm11 == a){
+			// Only the size is reset; the lifetime and colour stay.
+			GetComponent<ParticleSystem>().startSize=0;}
+		
+		// Every flag is checked and each overwrites the last. The later true flag wins, so smupsd
+		// always hides the smoke.
+		if( this.SmokeController.sm10 == a){
+			GetComponent<ParticleSystem>().startSize = 3;
+			GetComponent<ParticleSystem>().startLifetime = 1;
+			GetComponent<ParticleSystem>().startColor = color;
+		}
+		if( this.SmokeController.sm9 == a){
+			GetComponent<ParticleSystem>().startSize = 4;
+			GetComponent<ParticleSystem>().startLifetime = 1;
+			GetComponent<ParticleSystem>().startColor = color2;}
+		if( this.SmokeController.sm8 == a){
+			GetComponent<ParticleSystem>().startSize = 5;
+			GetComponent<ParticleSystem>().startLifetime = 1.3f;
+			GetComponent<ParticleSystem>().startColor = color3;}
+		if( this.SmokeController.sm7 == a){
+			GetComponent<ParticleSystem>().startSize = 9;
+			GetComponent<ParticleSystem>().startLifetime = 1.3f;
+			GetComponent<ParticleSystem>().startColor = color4;}
+		
+		if( this.SmokeController.smupsd == a){
+			GetComponent<ParticleSystem>().startSize=0;}
+	}
+	void Main(){}
+}

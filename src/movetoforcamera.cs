@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class movetoforcamera: MonoBehaviour{
+    /// <summary>
+    /// Start and Update are empty, so this component has no effect.
+    /// </summary>
+    public void  Start (){
+		 
+	}
+	
+	public void  Update (){
+	}
+}

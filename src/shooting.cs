@@ -1,0 +1,9 @@
+using UnityEngine;
+[System.Serializable]
+public class shooting: MonoBehaviour{
+        
+		private float nextFire;
+		
+		public void  Update (){
+		}
+}
