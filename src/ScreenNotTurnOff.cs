@@ -14,7 +14,7 @@ public class ScreenNotTurnOff : MonoBehaviour
 		Object.DontDestroyOnLoad(gameObject);
 	
 }
-	void  Main (){
+	void  Start (){
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }
