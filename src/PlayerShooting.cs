@@ -43,7 +43,7 @@ void OnTriggerExit2D (Collider2D other ){
 
 		if(other.gameObject.name=="EnemyAlone"){
 			GameObject LookAtTarget=GameObject.Find("EnemyAlone");
-			_direction2 = (LookAtTarget.transform.position + transform.position).normalized;
+			_direction2 = (LookAtTarget.transform.position - transform.position).normalized;
 		 
 			_lookRotation2 = Quaternion.LookRotation(_direction2);
 			 
