@@ -136,14 +136,12 @@ namespace UnityEngine {
 		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return StartCoroutine(routine); }
 	}
 
-	public class YieldInstruction { }
-
-	public class WaitForSeconds : YieldInstruction {
+	public class WaitForSeconds {
 		internal float seconds;
 		public WaitForSeconds (float seconds) { this.seconds = seconds; }
 	}
 
-	public class Coroutine : YieldInstruction {
+	public class Coroutine {
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
 		internal double resumeAt;
