@@ -1,11 +1,5 @@
 using UnityEngine;
 
-public class DeadEndlvl4 : MonoBehaviour {
-
-	public bool Dead;
-	public startMenu menu;
-
-	void Update () {
-		menu.dd = Dead;
-	}
+// Level 4's dead end: the same flag, passed to the level's menu the same way.
+public class DeadEndlvl4 : DeadEnd {
 }
