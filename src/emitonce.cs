@@ -20,14 +20,7 @@ public class emitonce : MonoBehaviour {
 		
 		if (forblood.killedEnemy) {
 	
-		GetComponent<ParticleEmitter>().emit = true;  //when killed enemy, enemy eject particle out
-		
-		// The coroutine is not awaited, so the three-second wait does not delay the next line.
-		// Emission is switched off in the same frame.
 		StartCoroutine(wait());
-		
-		
-		GetComponent<ParticleEmitter>().emit = false ;  //stop eject
 		
 		// reload lets blood.cs switch emission back on once killedEnemy clears.
 		reload = true;  //enable particle script
@@ -37,7 +30,9 @@ public class emitonce : MonoBehaviour {
 	
 	public IEnumerator wait () {
 		
+		GetComponent<ParticleEmitter>().emit = true;  //when killed enemy, enemy eject particle out
 		yield return new WaitForSeconds(3);
+		GetComponent<ParticleEmitter>().emit = false ;  //stop eject
 
 	}
 }

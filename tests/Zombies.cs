@@ -27,10 +27,9 @@ public class Zombies : Level {
 		Engine.Frame();
 		Assert.Equal("Dying", animation.played);
 		Assert.Equal(WrapMode.ClampForever, animation["Dying"].wrapMode);
-		Assert.True(shown.Model1.activeSelf && emitter.reload);
-		Assert.False(particles.emit);
+		Assert.True(shown.Model1.activeSelf && emitter.reload && particles.emit);
 		Hit(zombie, car, "OnCollisionExit2D");
-		Engine.Frame();
+		Engine.Run(3.1f);
 		Assert.False(shown.Model1.activeSelf);
 		Assert.True(particles.emit);
 	}
