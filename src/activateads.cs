@@ -21,7 +21,7 @@ public class activateads : MonoBehaviour {
 		GameObject ttc = GameObject.FindWithTag("ttc");
 		if (ttc) {
 				camerahelper ch = ttc.GetComponent("camerahelper") as camerahelper;
-				// Each frame that showads is true starts its own delayed spawn.
+				// The delayed spawn starts once: activate turns this behaviour off.
 				if (ch.showads)
 					StartCoroutine( activate());
 				
@@ -30,8 +30,8 @@ public class activateads : MonoBehaviour {
 	}
 	
 	public IEnumerator activate (){
+	enabled = false;
 	yield return new WaitForSeconds (3);
-		// Each coroutine that finishes spawns one copy.
 		Instantiate (ads, adsspawn.position, adsspawn.rotation);
 	}
 }

@@ -74,6 +74,7 @@ public class Store : Level {
 		Assert.Equal(0, Count("Ad(Clone)"));
 		Engine.Run(0.2f);
 		Assert.True(shown.ads.activeSelf);
-		Assert.True(Count("Ad(Clone)") > 0);
+		Engine.Run(3);
+		Assert.Equal(1, Count("Ad(Clone)"));
 	}
 }
