@@ -46,9 +46,17 @@ public class Defence : Level {
 
 	[Fact]
 	public void While_the_car_stands_the_timer_counts_down_a_zombie_comes_and_the_revive_drives_on () {
+		MovingZ prefab = zombies.zombie.AddComponent<MovingZ>();
+		prefab.move = -4;
+		zombies.zombie.AddComponent<BoxCollider2D>();
+		zombies.zombie.AddComponent<monsterchase>().mg = prefab;
 		Engine.Frame();
 		Assert.Equal(1, Count("Zombie(Clone)"));
-		Near(new Vector3(30, 0, 0), GameObject.Find("Zombie(Clone)").transform.position);
+		GameObject zombie = GameObject.Find("Zombie(Clone)");
+		Near(new Vector3(30, 0, 0), zombie.transform.position);
+		Hit(zombie.transform, car);
+		Assert.Equal(-1, zombie.GetComponent<MovingZ>().move);
+		Assert.Equal(-4, prefab.move);
 		Assert.True(shoot.enabled && gun.enabled);
 		Assert.False(arrival.Jump.enabled);
 		Assert.Equal("14", GUI.items[0].text);

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine {
 
@@ -42,9 +43,17 @@ namespace UnityEngine {
 			copy.transform.localScale = source.transform.localScale;
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (Component c in source.components.ToArray()) {
-				if (c is Transform) continue;
-				Component clone = (Component)c.MemberwiseClone();
+			List<Component> clones = source.components.ConvertAll(c => c is Transform ? copy.transform : (Component)c.MemberwiseClone());
+			foreach (Component clone in clones) {
+				if (clone is Transform) continue;
+				// As in Unity, a reference to the source or one of its parts points at the copy's own.
+				for (Type t = clone.GetType(); t != typeof(Component); t = t.BaseType)
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+						object value = f.GetValue(clone);
+						int part = source.components.IndexOf(value as Component);
+						if (ReferenceEquals(value, source)) f.SetValue(clone, copy);
+						else if (part >= 0) f.SetValue(clone, clones[part]);
+					}
 				clone.gameObject = copy;
 				if (clone is MonoBehaviour) ((MonoBehaviour)clone).started = false;
 				copy.Attach(clone);
