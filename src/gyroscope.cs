@@ -28,9 +28,8 @@ public class gyroscope : MonoBehaviour {
 			float x = Input.gyro.rotationRate.x;			//get rotation from x axis
 			float y = Input.gyro.rotationRate.y;			//get rotation from y axis
 			float z = Input.gyro.rotationRate.z;			//get rotation from z axis
-			// transform.rotation.x and .y are quaternion parts, not angles. Only z comes from the
-			// gyro rate.
-			transform.eulerAngles = new Vector3(transform.rotation.x , transform.rotation.y, z);
+			// Keeps the x and y angles and turns z by the gyro's rate (radians a second) over the step.
+			transform.eulerAngles = new Vector3(transform.eulerAngles.x , transform.eulerAngles.y, transform.eulerAngles.z + z * Mathf.Rad2Deg * Time.deltaTime);
 		}
 	}
 }
