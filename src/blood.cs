@@ -20,10 +20,11 @@ public class blood : MonoBehaviour {
 			
 			Model1.active = false;
 
-			// Re-enables the emitter once emitonce has finished one emit pass.
+			// Re-enables the emitter once after a kill; emitonce's wait switches it off.
 			if ( emitonce.reload ) {   //when the particle is eject,enable the script
 
 				emitonce.GetComponent<ParticleEmitter>().emit = true;
+				emitonce.reload = false;
 			}
 		}		
 	}

@@ -30,8 +30,7 @@ public class Zombies : Level {
 		Assert.True(shown.Model1.activeSelf && emitter.reload && particles.emit);
 		Hit(zombie, car, "OnCollisionExit2D");
 		Engine.Run(3.1f);
-		Assert.False(shown.Model1.activeSelf);
-		Assert.True(particles.emit);
+		Assert.False(shown.Model1.activeSelf || emitter.reload || particles.emit);
 	}
 
 	[Fact]
