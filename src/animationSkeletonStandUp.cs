@@ -14,6 +14,7 @@ public class animationSkeletonStandUp : MonoBehaviour {
 			GetComponent<Animation>()["StandUp01"].speed = 1;
 			GetComponent<Animation>()["StandUp01"].wrapMode = WrapMode.Once;
 			GetComponent<Animation>().PlayQueued("Idle", QueueMode.CompleteOthers);
+			cSceleton.StandUp = false;
 		} 
 		// This runs after the StandUp block. Clearing StandUp here stops that block on later
 		// frames.

@@ -107,9 +107,9 @@ public class Zombies : Level {
 		Assert.Equal(1, animation["StandUp01"].speed);
 		Assert.Equal(WrapMode.Once, animation["StandUp01"].wrapMode);
 		Assert.Equal("Idle", animation.queued);
+		Assert.False(control.StandUp);
 		control.gameObject.SendMessage("OnCollisionEnter", new Collision(Make("Equip")));
 		Engine.Frame();
-		Assert.False(control.StandUp);
 		Assert.Equal("Death", animation.played);
 		Assert.False(collider);
 
