@@ -4,10 +4,10 @@ using UnityEngine;
 
 public class SMControl : MonoBehaviour {
 	public SmokeController SmokeController;
-	public Color color = new Color(255,255,255, 168);
-	public Color color2 = new Color(255,255,255, 200);
-	public Color color3 = new Color(255,255,255, 230);
-	public Color color4 = new Color(255,255,255, 255);
+	public Color color = new Color(1,1,1, 168 / 255f);
+	public Color color2 = new Color(1,1,1, 200 / 255f);
+	public Color color3 = new Color(1,1,1, 230 / 255f);
+	public Color color4 = new Color(1,1,1, 255 / 255f);
 	// Use this for initialization
 	void Start () {
 		// Starting at size 0 means no smoke shows until a flag is set.
