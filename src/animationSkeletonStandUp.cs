@@ -16,8 +16,7 @@ public class animationSkeletonStandUp : MonoBehaviour {
 			GetComponent<Animation>().PlayQueued("Idle", QueueMode.CompleteOthers);
 			cSceleton.StandUp = false;
 		} 
-		// This runs after the StandUp block. Clearing StandUp here stops that block on later
-		// frames.
+		// This runs after the StandUp block, which clears StandUp itself once Idle is queued.
 		if (cSceleton.Die == true) {
 			cSceleton.StandUp = false;
 			GetComponent<Animation>().Play("Death");
