@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 4, 5 and 6: driving and fuel, engine trouble and smoke, the crash.
+// Driving and fuel, engine trouble and smoke, the crash.
 public class Car : Level {
 	readonly GameObject car;
 

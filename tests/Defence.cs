@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 and 10: stop and defend in level 4, and the level's end.
+// Stop and defend in level 4, and the level's end.
 public class Defence : Level {
 	GameObject car;
 	Moving moving;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 2 and 3: the in-level menu, the menu pages and the intro.
+// The in-level menu, the menu pages and the intro.
 public class Menus : Level {
 	[Fact]
 	public void The_menu_slides_to_start_play_pause_and_back_with_time_stopped_and_running () {

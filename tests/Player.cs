@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 16, 17 and 18: first-person walking, tutorial hints, kept objects.
+// First-person walking, tutorial hints, kept objects.
 public class Player : Level {
 	[Fact]
 	public void The_walker_moves_where_it_faces_at_the_pushed_speed_and_jumps () {

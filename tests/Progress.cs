@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 1: saved progress and new game.
+// Saved progress and new game.
 public class Progress : Level {
 	SavingLevel Saving () {
 		SavingLevel saving = Add<SavingLevel>("Saving");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 11: breakable props.
+// Breakable props.
 public class Props : Level {
 	[Fact]
 	public void Planks_and_ropes_break_free_when_hit () {

@@ -2,7 +2,7 @@ using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 and 13: store, pickups and ads.
+// Store, pickups and ads.
 public class Store : Level {
 	[Fact]
 	public void Pickups_give_items_and_the_saw_shows_only_when_equipped () {

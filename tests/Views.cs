@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 14 and 15: cameras and scenery.
+// Cameras and scenery.
 public class Views : Level {
 	[Fact]
 	public void Cameras_follow_the_car_and_its_target () {

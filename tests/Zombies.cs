@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 8 and 9: zombies, monsters and skeletons.
+// Zombies, monsters and skeletons.
 public class Zombies : Level {
 	[Fact]
 	public void Zombies_walk_die_on_the_car_and_bleed () {
