@@ -19,31 +19,30 @@ public class SMControl : MonoBehaviour {
 	
 		// Every flag is checked and each one overwrites the last. When several are true, the later
 		// one wins, so smupsd always hides the smoke.
-		bool a = true;
-		if( this.SmokeController.sm11 == a){
+		if( this.SmokeController.sm11){
 			// Only the size is reset; the lifetime and colour from the previous state stay.
 			GetComponent<ParticleSystem>().startSize=0;}
 
-		if( this.SmokeController.sm10 == a){
+		if( this.SmokeController.sm10){
 			GetComponent<ParticleSystem>().startSize = 3;
 			GetComponent<ParticleSystem>().startLifetime = 1;
 			GetComponent<ParticleSystem>().startColor = color;
 			}
-		if( this.SmokeController.sm9 == a){
+		if( this.SmokeController.sm9){
 			GetComponent<ParticleSystem>().startSize = 4;
 			GetComponent<ParticleSystem>().startLifetime = 1;
 			GetComponent<ParticleSystem>().startColor = color2;}
-		if( this.SmokeController.sm8 == a){
+		if( this.SmokeController.sm8){
 			GetComponent<ParticleSystem>().startSize = 5;
 			GetComponent<ParticleSystem>().startLifetime = 1.3f;
 			GetComponent<ParticleSystem>().startColor = color3;}
-		if( this.SmokeController.sm7 == a){
+		if( this.SmokeController.sm7){
 			// sm7 is the heaviest stage: size 9, lifetime 1.3.
 			GetComponent<ParticleSystem>().startSize = 9;
 			GetComponent<ParticleSystem>().startLifetime = 1.3f;
 			GetComponent<ParticleSystem>().startColor = color4;}
 
-		if( this.SmokeController.smupsd == a){
+		if( this.SmokeController.smupsd){
 			GetComponent<ParticleSystem>().startSize=0;}
 	}
 	void Main(){}

@@ -12,16 +12,15 @@ public class ShowBtns : MonoBehaviour
 	public GameObject Model1;
 	void  Update (){
 		
-		bool b = true;
 
 		// Model1 shows, and master volume goes to 1, when either mover reports gui. Otherwise
 		// Model1 is hidden and the volume is left as it is.
-		if(move_to.gui==b)
+		if(move_to.gui)
 		{
 			AudioListener.volume = 1;
 			Model1.active=true;
 		}
-		else if(move_to2.gui==b)
+		else if(move_to2.gui)
 		{
 			AudioListener.volume = 1;
 			Model1.active=true;

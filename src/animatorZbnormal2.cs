@@ -24,9 +24,8 @@ public class animatorZbnormal2 : MonoBehaviour {
 	/// </summary>
 	void Update () {
 	
-	bool DieCon = true;	//When die is true, used so that it becomes easier to read
 	
-if (die==DieCon) {	//If Die is true (hit Player) then...
+if (die) {	//If Die is true (hit Player) then...
 	
 // ClampForever keeps the final pose after the clip ends, instead of looping.
 GetComponent<Animation>()["Dying"].wrapMode = WrapMode.ClampForever;

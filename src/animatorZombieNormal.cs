@@ -32,9 +32,8 @@ public class animatorZombieNormal : MonoBehaviour {
 	/// </summary>
 	void Update () {
 	
-	bool DieCon = true;	//When die is true, used so that it becomes easier to read
 	
-if (die==DieCon) {	//If Die is true (hit Player) then...
+if (die) {	//If Die is true (hit Player) then...
 	
 GetComponent<Animation>()["Dying"].wrapMode = WrapMode.ClampForever;
 GetComponent<Animation>().Play("Dying");

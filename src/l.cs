@@ -31,7 +31,6 @@ public class l : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool b = true;
 
 		// The countdown runs only while Moving.move is 0 and the object is not upside down.
 		// Otherwise it pauses.
@@ -56,7 +55,7 @@ public class l : MonoBehaviour {
 		theTimer = 0;
 		}
 
-		if(this.move_to.gui==b)
+		if(this.move_to.gui)
 		{
 		Destroy(gameObject);
 		}

@@ -43,8 +43,7 @@ public class move_to: MonoBehaviour{
 	}
 	
 	public void  OnGUI (){
-        bool temp = true;
-		if(gui==temp){
+		if(gui){
 		}
 	}
 }

@@ -38,8 +38,7 @@ public class move_to2: MonoBehaviour{
 	}
 	
 	public void  OnGUI (){
-        bool temp = true;
-		if(gui==temp){
+		if(gui){
 		}
 	}
 }

@@ -16,10 +16,9 @@ public class move_to_for_camera2: MonoBehaviour{
 	}
 	
 	public void  Update (){
-		bool temp = true;
 		// Runs once move_to2 has flagged the zombie hit; the camera chase is disabled so it does
 		// not fight this movement.
-		if(move_to.gui==temp){
+		if(move_to.gui){
 			CamChase.enabled=false;
 			transform.position = Vector3.Lerp(transform.position,target.position, Time.deltaTime * smooth);
 			// Ammo stays hidden every frame while the flag is set.
