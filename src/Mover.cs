@@ -23,18 +23,16 @@ public class Mover : MonoBehaviour
 
 		// The x and y tilt are zeroed first so that only the z angle set below decides where
 		// transform.right points.
-		float number = 0;
 		Quaternion tempRot = transform.rotation;
 		Vector3 tempEuler = tempRot.eulerAngles;
-		tempEuler.x = number;
+		tempEuler.x = 0;
 		tempRot.eulerAngles = tempEuler;
 		transform.rotation = tempRot;
 
 
-		float number2 = 0;
 		Quaternion tempRot2 = transform.rotation;
 		Vector3 tempEuler2 = tempRot2.eulerAngles;
-		tempEuler2.y = number2;
+		tempEuler2.y = 0;
 		tempRot2.eulerAngles = tempEuler2;
 		transform.rotation = tempRot2;
 

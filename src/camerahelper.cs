@@ -20,8 +20,7 @@ public class camerahelper : MonoBehaviour {
 		
 		// Change the alpha
 		Color colorAlpha = GetComponent<Renderer>().material.color;    
-		float targetAlpha;
-		colorAlpha.a = targetAlpha = alpha;
+		colorAlpha.a = alpha;
 		
 		// Reassign the color   
 		GetComponent<Renderer>().material.color = colorAlpha;

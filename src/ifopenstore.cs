@@ -38,20 +38,18 @@ public class ifopenstore : MonoBehaviour {
 		// t grows by deltaTime/time. With time 0.3 at 60 fps, that is about 18 frames.
 		while(t <= 1)
 		{
-			float alpha;
 			Color color;
 			color = GetComponent<Renderer>().material.color;
-			color.a = alpha = Mathf.Lerp(currentAlpha, targetAlpha, t);
+			color.a = Mathf.Lerp(currentAlpha, targetAlpha, t);
 			GetComponent<Renderer>().material.color = color;
 			t += Time.deltaTime/time;
 			yield return null;
 		}
 		
 		// Writes the exact target at the end, because the loop can stop short of t = 1.
-		float targetAlpha2;
 		Color color2;
 		color2 = GetComponent<Renderer>().material.color;
-		color2.a = targetAlpha2 = targetAlpha;
+		color2.a = targetAlpha;
 		GetComponent<Renderer>().material.color = color2;
 	}
 }

@@ -20,17 +20,11 @@ public class ignoreCollision : MonoBehaviour {
 		// Collider2D.
 		if (uG.dc) {
 
-			GameObject go = Ground; 
+			Physics2D.IgnoreCollision(Ground.GetComponent<Collider2D>(), GetComponent<Collider2D>());
 			
-			Physics2D.IgnoreCollision(go.GetComponent<Collider2D>(), GetComponent<Collider2D>());
+			Physics2D.IgnoreCollision(Ground2.GetComponent<Collider2D>(), GetComponent<Collider2D>());
 			
-			GameObject go2 = Ground2;
-			
-			Physics2D.IgnoreCollision(go2.GetComponent<Collider2D>(), GetComponent<Collider2D>());
-			
-			GameObject go3 = Ground3;
-			
-			Physics2D.IgnoreCollision(go3.GetComponent<Collider2D>(), GetComponent<Collider2D>());
+			Physics2D.IgnoreCollision(Ground3.GetComponent<Collider2D>(), GetComponent<Collider2D>());
 
 		}	
 	
