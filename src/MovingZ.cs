@@ -1,10 +1,5 @@
 using UnityEngine;
 
-public class MovingZ : MonoBehaviour {
-
-	public int move;
-
-	void Update () {
-		transform.position += Vector3.right * move * Time.deltaTime;
-	}
+// The skeletons' and monsters' mover: the same walk along x as the car's, at their own move.
+public class MovingZ : Moving {
 }
